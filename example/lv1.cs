@@ -24,7 +24,7 @@ public static class lv1
         runner.gameOverScene = crouching.gameOverScene = gameOverScene;
         GameObject Obstacle(float y, float height) =>
             new GameObject(0, y, 1, height, new movement { moveSpeed = 5, endPosition = -12 }) { tag = "catcus" };
-        var spawner = new GameObject(0, 0, 0, 0, new gameMamage
+        var spawner = new GameObject(0, 0, 0, 0, new gameManager
         {
             catcuClass = new[] { Obstacle(0.5f, 1), Obstacle(1.6f, 0.6f) },
             catcuSpawnPosition = new GameObject(10, 0, 0, 0),

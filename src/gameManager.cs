@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// Spawns a random prefab every spawnTime seconds and adds 50 points every 2 seconds; speeds the
 /// game up at score milestones.
 /// </summary>
-public class gameMamage : MonoBehaviour
+public class gameManager : MonoBehaviour
 {
     public GameObject[] catcuClass;
     public GameObject catcuSpawnPosition;
