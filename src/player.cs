@@ -43,7 +43,7 @@ public class player : MonoBehaviour
 
     private void OnCollisionEnter2D(Collision2D other)
     {
-        isJumping = false; // if player leands again,player can jump
+        isJumping = false; // if player lands again, player can jump
 
         if (other.gameObject.tag == "catcus")
         {
